@@ -33,7 +33,12 @@ namespace BepInEx
     public class BaseUnityPlugin : MonoBehaviour
     {
         // The plugin's own settings file, under the game's folder.
-        public ConfigFile Config => new ConfigFile("BepInEx/config/" + GetType().GetCustomAttribute<BepInPlugin>().GUID + ".cfg");
+        public ConfigFile Config { get; }
+
+        public BaseUnityPlugin()
+        {
+            Config = new ConfigFile("BepInEx/config/" + GetType().GetCustomAttribute<BepInPlugin>().GUID + ".cfg");
+        }
     }
 }
 
