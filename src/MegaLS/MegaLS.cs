@@ -36,48 +36,44 @@ namespace MegaLS
         {
             // Called for each proto, so only the item proto with this ID is changed and both
             // handlers can share the event.
-            if (prt is ItemProto && prt.ID == 2104)
+            if (prt is ItemProto itemProto && prt.ID == 2104)
             {
-                ItemProto prt2 = prt as ItemProto;
-                
                 // The default multiple of 5 gives 50000 items, 50 ships and 250 drones. Zero gives
                 // no capacity, and above 214748 the item product overflows int.
-                prt2.prefabDesc.stationMaxItemCount = 10000 * ILSMultiple.Value;
-                prt2.prefabDesc.stationMaxShipCount= 10 * ILSMultiple.Value;
-                prt2.prefabDesc.stationMaxDroneCount = 50 * ILSMultiple.Value;
+                itemProto.prefabDesc.stationMaxItemCount = 10000 * ILSMultiple.Value;
+                itemProto.prefabDesc.stationMaxShipCount= 10 * ILSMultiple.Value;
+                itemProto.prefabDesc.stationMaxDroneCount = 50 * ILSMultiple.Value;
                 // Any value outside 1 to 6, including zero or negative, becomes one slot rather
                 // than the nearest bound.
                 if (ILSSlot.Value < 1 || ILSSlot.Value > 6)
                 {
-                    prt2.prefabDesc.stationMaxItemKinds=1;
+                    itemProto.prefabDesc.stationMaxItemKinds=1;
                     
                 }
                 else
                 {
-                    prt2.prefabDesc.stationMaxItemKinds = ILSSlot.Value;
+                    itemProto.prefabDesc.stationMaxItemKinds = ILSSlot.Value;
                 }
             }
             
         }
         public void maxPLS(Proto prt)
         {
-            if (prt is ItemProto && prt.ID == 2103)
+            if (prt is ItemProto itemProto && prt.ID == 2103)
             {
-                ItemProto prt2 = prt as ItemProto;
-                
                 // Ship count is left untouched here. The default of 5 gives 25000 items and 250
                 // drones.
-                prt2.prefabDesc.stationMaxItemCount = 5000 * PLSMultiple.Value;
+                itemProto.prefabDesc.stationMaxItemCount = 5000 * PLSMultiple.Value;
                 
-                prt2.prefabDesc.stationMaxDroneCount = 50 * PLSMultiple.Value;
+                itemProto.prefabDesc.stationMaxDroneCount = 50 * PLSMultiple.Value;
                 if (PLSSlot.Value < 1||PLSSlot.Value>6)
                 {
-                    prt2.prefabDesc.stationMaxItemKinds = 1;
+                    itemProto.prefabDesc.stationMaxItemKinds = 1;
                    
                 }
                 else
                 {
-                    prt2.prefabDesc.stationMaxItemKinds = PLSSlot.Value;
+                    itemProto.prefabDesc.stationMaxItemKinds = PLSSlot.Value;
                 }
             }
             
