@@ -25,10 +25,10 @@ namespace MegaLS
         }
         public void Start()
         {
-            //读表MOD调用
-            LDBTool.EditDataAction += maxILS;
             // Subscribed in Start, which Unity calls after Awake, so the handlers never read
             // unbound config entries.
+            //读表MOD调用
+            LDBTool.EditDataAction += maxILS;
             LDBTool.EditDataAction += maxPLS;
             Harmony.CreateAndPatchAll(typeof(MegaLS));
         }
